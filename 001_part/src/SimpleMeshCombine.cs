@@ -1,0 +1,15 @@
+using UnityEngine;
+using System;
+
+[Serializable]
+public partial class SimpleMeshCombine : MonoBehaviour
+{
+	public SimpleMeshCombine () {
+		// Default name for the mesh produced by merging the children.
+		meshName = "Combined_Meshes";
+	}
+
+	public override void Main () {
+
+	}
+}
