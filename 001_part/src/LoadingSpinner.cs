@@ -3,6 +3,12 @@ using UnityEngine;
 [System.Serializable]
 public partial class LoadingSpinner : MonoBehaviour
 {
+    public Texture loadingTexture;
+    public float size;
+    public float rotSpeed;
+    private float rotAngle;
+    public bool loading;
+
     public LoadingSpinner() {
         size = 70.0f;
         rotSpeed = 300.0f;

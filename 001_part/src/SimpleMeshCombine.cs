@@ -4,6 +4,8 @@ using System;
 [Serializable]
 public partial class SimpleMeshCombine : MonoBehaviour
 {
+	public string meshName;
+
 	public SimpleMeshCombine () {
 		// Default name for the mesh produced by merging the children.
 		meshName = "Combined_Meshes";
