@@ -49,15 +49,15 @@ public class MenuTests
 		join.pSprites = new[] { new Sprite(), new Sprite() };
 		var icon = new GameObject("Icon").AddComponent<Image>();
 		button.transform.children.AddRange(new[] { new GameObject("Label").transform, icon.transform });
-		Sprite IconAfter(params int[] counts)
+		Sprite IconAfter(int own, int other)
 		{
-			PhotonNetwork.rooms = Array.ConvertAll(counts, count => new RoomInfo { playerCount = count });
+			PhotonNetwork.rooms = new[] { new RoomInfo { name = "Room1", playerCount = own }, new RoomInfo { playerCount = other } };
 			button.SendMessage("Update");
 			return icon.sprite;
 		}
-		Assert.Same(join.pSprites[0], IconAfter(3, 2));
-		Assert.Same(join.pSprites[1], IconAfter(3));
-		Assert.Same(join.pSprites[1], IconAfter(4));
+		Assert.Same(join.pSprites[0], IconAfter(2, 3));
+		Assert.Same(join.pSprites[1], IconAfter(3, 2));
+		Assert.Same(join.pSprites[1], IconAfter(4, 2));
 	}
 
 	[Fact]

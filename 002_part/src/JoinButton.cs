@@ -43,10 +43,10 @@ public class JoinButton : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Every frame this scans all rooms, so the icon follows the last listed room holding two
-        // or three players; other counts leave it unchanged.
+        // The icon follows the room named like this button, if it holds two or three players.
         foreach (RoomInfo room in PhotonNetwork.GetRoomList())
         {
+            if (room.name != name) continue;
             if (room.playerCount == 2)
             {
                 PlayerCount = 2;
