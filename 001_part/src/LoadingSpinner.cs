@@ -27,7 +27,7 @@ public partial class LoadingSpinner : MonoBehaviour
         if (loading)
         {
             // Pivot matches the drawn rect's centre, so the icon spins in place.
-            Vector2 vPivot = new Vector2((int)(Screen.width / 2), (int)(Screen.height / 2));
+            Vector2 vPivot = new Vector2(Screen.width / 2, Screen.height / 2);
             GUIUtility.RotateAroundPivot(rotAngle % 360, vPivot);
             GUI.DrawTexture(new Rect((Screen.width - size) / 2, (Screen.height - size) / 2, size, size), loadingTexture);
 
