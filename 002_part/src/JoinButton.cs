@@ -58,13 +58,13 @@ public class JoinButton : MonoBehaviour
         }
     } //end of Update()
 
-    public void JoinSelected(Button buttonName) //as well as the passed in button itself!
+    public void JoinSelected(Button button) //as well as the passed in button itself!
     {
         //Only Join OnButtonClick that if the room is available
         if (!CreateOrJoin.instance.start)
         {
             // Joins the room whose name matches the clicked button's GameObject name.
-            PhotonNetwork.JoinRoom(buttonName.name);
+            PhotonNetwork.JoinRoom(button.name);
             //Disable Available Room Text
             CreateOrJoin.instance.availabeRoomText.enabled = false;
         }
